@@ -29,7 +29,7 @@ namespace NetOffice.WordApi
 
 		public Document Open(string fileName, object confirmConversions, object readOnly, object addToRecentFiles)
 		{
-			if (!File.Exists(fileName)) throw new FileNotFoundException(null, fileName);
+			if (!File.Exists(fileName)) throw new FileNotFoundException("Word cannot find the file.", fileName);
 			return Add(new Document(this, fileName));
 		}
 
@@ -77,7 +77,7 @@ namespace NetOffice.WordApi
 			object linkToSource, object addToRecentFiles, object passwordDocument, object passwordTemplate,
 			object revert, object writePasswordDocument, object writePasswordTemplate, object connection, object sqlStatement)
 		{
-			if (!File.Exists(name)) throw new FileNotFoundException(null, name);
+			if (!File.Exists(name)) throw new FileNotFoundException("Word cannot find the file.", name);
 			dataSource = name;
 			this.sqlStatement = (string)sqlStatement;
 		}
