@@ -17,9 +17,8 @@ namespace WordStarter
                 string wordDoc = args[1];
                 Console.WriteLine("WordStarter\nDaten: {0}\n Dokument: {1}'", dataDoc, wordDoc);
 
-                NetOffice.WordApi.Application app = new NetOffice.WordApi.Application();
-                app.Visible = false;
-                Application openApp = app;
+                Application openApp = new Application();
+                openApp.Visible = false;
 				
                 Console.WriteLine("OpenDocument");
                 Document doc = openApp.Documents.Open(wordDoc, false, true, false);
